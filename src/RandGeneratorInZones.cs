@@ -42,7 +42,7 @@ public class RandGeneratorInZones : MonoBehaviour {
             Quaternion rotToInstance = Quaternion.Euler(new Vector3(0, offset + Random.Range(-angleCone / 2, angleCone / 2), 0));
 
             // Prefabs are cycled in order, not picked at random.
-            GameObject element = Instantiate(prefabsToRand[i % prefabsToRand.Length], posToInstance, rotToInstance) as GameObject;
+            GameObject element = Instantiate(prefabsToRand[i % prefabsToRand.Length], posToInstance, rotToInstance);
             // One random value drives all three axes, multiplying the prefab's own scale.
             element.transform.localScale = Vector3.Scale(element.transform.localScale, Vector3.Lerp(minScale, maxScale, Random.value));
             element.transform.parent = parentPile.transform;

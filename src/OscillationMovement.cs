@@ -15,14 +15,12 @@ public class OscillationMovement : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        Quaternion targetRotation = Quaternion.Euler(0, 0, oscimax * Mathf.Sin(oscivel * Time.time));
-        transform.localRotation = targetRotation;
+        transform.localRotation = Quaternion.Euler(0, 0, oscimax * Mathf.Sin(oscivel * Time.time));
 
         // Local x is replaced each frame and moves in step with the tilt.
-        Vector3 vectorToTarget = new Vector3
+        transform.localPosition = new Vector3
         (   (-oscimax / 10.0f) * Mathf.Sin(-oscivel * Time.time),
             transform.localPosition.y,
             transform.localPosition.z);
-        transform.localPosition = vectorToTarget;
     }
 }
